@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ExitOnClick : MonoBehaviour
+{
+    public void ExitScene()
+    {
+        Application.Quit();
+    }
+}
