@@ -10,18 +10,13 @@ public class GameTests
 {
     public GameTests()
     {
-        ClearIgraInfo();
+        IgraInfo.Ime = null;
+        IgraInfo.Vrijeme = IgraInfo.X = IgraInfo.Y = IgraInfo.Z = 0;
         KlikNaPoruku.kliknutPapir = SlovoEAkcija.kliknutE = SlovoNAkcija.kliknutN = SlovoAAkcija.kliknutA = false;
         MeshUpravljanje.prikazi = MeshEmajica.prikazi = MeshNJastuk.prikazi = MeshASlikaMoja.prikazi = false;
         PlayerPrefs.DeleteAll();
         SceneManager.objects.Clear();
         Application.quitCalled = false;
-    }
-
-    static void ClearIgraInfo()
-    {
-        IgraInfo.Ime = null;
-        IgraInfo.Vrijeme = IgraInfo.X = IgraInfo.Y = IgraInfo.Z = 0;
     }
 
     static void Play(params string[] commands)
@@ -163,5 +158,27 @@ public class GameTests
 
         Play("click KlikSvjetlo upaliLampu", "click KlikSvjetlo UpaliFlashLight");
         Assert.Equal("", Line("off"));
+    }
+
+    [Fact]
+    public void EscapeInTheMenuBringsUpKrajWhichCanQuit()
+    {
+        Igra.Start();
+        Play("key escape");
+        Assert.Equal("Kraj", Igra.scene);
+        Play("click ExitScene");
+        Assert.True(Application.quitCalled);
+    }
+
+    [Fact]
+    public void ASavedPlayerComesBackWhenTheGameStartsAgain()
+    {
+        PlayerPrefs.SetString("IME", "Ana");
+        PlayerPrefs.SetFloat("VRIJEME", 3);
+        PlayerPrefs.SetFloat("X", 5);
+        PlayerPrefs.SetFloat("Y", 1);
+        PlayerPrefs.SetFloat("Z", 18);
+        Igra.Start();
+        Assert.Equal(("Ana", 3f, 5f, 1f, 18f), (IgraInfo.Ime, IgraInfo.Vrijeme, IgraInfo.X, IgraInfo.Y, IgraInfo.Z));
     }
 }

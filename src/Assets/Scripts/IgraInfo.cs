@@ -11,5 +11,6 @@ public class IgraInfo : MonoBehaviour
     void Awake()
     {
         DontDestroyOnLoad (this.gameObject.transform.gameObject);
+        LoadInfo.LoadSveInfo ();
     }
 }

@@ -46,7 +46,7 @@ public class KrajMenuScript : MonoBehaviour
         SceneManager.LoadScene ("Main");
     }
 
-    void update()
+    void Update()
     {
         if (Input.GetKeyDown (KeyCode.Escape))
         {

@@ -175,7 +175,7 @@ public class MenuScript : MonoBehaviour
         SpasiInfo.SpasiSavInfo ();
     }
 
-    void update()
+    void Update()
     {
         Cursor.visible = true;
 
