@@ -132,8 +132,12 @@ public class GameTests
         Assert.Equal("", Line("meshes"));
         Assert.Equal("Game", Igra.scene);
         Play("go 0 1 13", "mouse SlovoA");
-        Assert.True(MeshASlikaMoja.prikazi);
         Assert.Equal("Kraj", Igra.scene);
+
+        Play("click Nazad", "go 5 1 18", "wait 1");
+        Assert.Equal(("Game", "", ""), (Igra.scene, Line("canvases"), Line("meshes")));
+        Play("go 0 1 13", "mouse SlovoA");
+        Assert.Equal("Game", Igra.scene);
     }
 
     [Fact]

@@ -19,6 +19,9 @@ public class MeshASlikaMoja : MonoBehaviour
         {
             Debug.Log("Dosao do kraja");
             GetComponent<MeshRenderer>().enabled = true;
+            prikazi = false; //igra je gotova, ponovna igra pocinje ispocetka
+            KlikNaPoruku.kliknutPapir = SlovoEAkcija.kliknutE = SlovoNAkcija.kliknutN = SlovoAAkcija.kliknutA = false;
+            MeshUpravljanje.prikazi = MeshEmajica.prikazi = MeshNJastuk.prikazi = false;
             SceneManager.LoadScene("Kraj");
         }
 
