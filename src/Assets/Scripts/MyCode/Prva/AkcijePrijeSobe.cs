@@ -8,7 +8,7 @@ public class AkcijePrijeSobe : MonoBehaviour
     public AudioClip muzikaV;
     public AudioClip muzikaL;
 
-    bool n = true;
+    bool prviPut = true;
 
     void OnTriggerEnter(Collider myTrigger)
     {
@@ -23,14 +23,14 @@ public class AkcijePrijeSobe : MonoBehaviour
                 lamp.SetActive(!lamp.activeSelf); //gasenje svijetla
                 Debug.Log("Ugasena");
 
-                if (n == true)
+                if (prviPut == true)
                 {
                     IspredVrata.clip = muzikaV;
                     IspredVrata.Play();
                     IspredVrata.loop = false;
                     IspredVrata.volume = 0.2f; //pad zvuka
 
-                    n = false;
+                    prviPut = false;
                 }
 
                 else
