@@ -10,7 +10,7 @@ public class IgraInfo : MonoBehaviour
 
     void Awake()
     {
-        DontDestroyOnLoad (this.gameObject.transform.gameObject);
+        DontDestroyOnLoad (this.gameObject);
         LoadInfo.LoadSveInfo ();
     }
 }
