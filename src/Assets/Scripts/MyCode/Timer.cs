@@ -35,10 +35,7 @@ public class Timer : MonoBehaviour
 
     void Update()
     {
-        Vector3 v;
-        Vector3 temp = lik.transform.position;
-
-        v = new Vector3 (temp.x, lik.transform.position.y, lik.transform.position.z);
+        Vector3 v = new Vector3 (lik.transform.position.x, lik.transform.position.y, lik.transform.position.z);
         lik.transform.position = v;
         
         Debug.Log ("Update " + IgraInfo.X + " " + IgraInfo.Y + " " + IgraInfo.Z);
